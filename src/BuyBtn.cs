@@ -1,0 +1,52 @@
+using UnityEngine;
+
+/// <summary>
+/// Button handlers that start a Soomla purchase and close the given popup at once, before the
+/// result is known.
+/// </summary>
+public class BuyBtn : MonoBehaviour {
+	
+	public void NoAdsBtn(GameObject respective)
+	{
+		// These item IDs differ from those in StoreAssets, so BuyItem must find each in the
+		// store's goods.
+		Soomla.Store.StoreInventory.BuyItem("my_shop2_no_ads");
+		respective.SetActive(false);
+	}
+	
+	public void Coins2000(GameObject respective)
+	{
+		Soomla.Store.StoreInventory.BuyItem("my_shop2_coin_2000");
+		respective.SetActive(false);
+	}
+	
+	public void Coins5000(GameObject respective)
+	{
+		Soomla.Store.StoreInventory.BuyItem("my_shop2_coin_5000");
+		respective.SetActive(false);
+	}
+	
+	public void Coins8000(GameObject respective)
+	{
+		Soomla.Store.StoreInventory.BuyItem("my_shop2_coin_8000");
+		respective.SetActive(false);
+	}
+	
+	public void Coins15000(GameObject respective)
+	{
+		Soomla.Store.StoreInventory.BuyItem("my_shop2_coin_15000");
+		respective.SetActive(false);
+	}
+	
+	public void Close(GameObject respective)
+	{
+		respective.SetActive(false);
+		// Clears PopActive so other scripts treat the popup as closed.
+		AppController.PopActive = false;
+	}
+	
+	public void ShowPop(GameObject respective)
+	{
+		respective.SetActive(true);
+	}
+}

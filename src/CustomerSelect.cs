@@ -1,0 +1,52 @@
+using UnityEngine;
+
+public class CustomerSelect : MonoBehaviour {
+
+	// Use this for initialization
+	public GameObject[] Customers;
+	void Start () {
+	// Only picks a customer when LoopStart is set, then clears it so a scene reload without a
+	// finished order keeps the earlier CustomerId.
+	if (AppController.LoopStart) {
+			CustomerRandom ();
+			AppController.LoopStart = false;
+		}
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+	/// <summary>
+	/// Each branch draws a fresh Random.value, so the thresholds are not cumulative bands; customer
+	/// 0 gets 15%, customer 1 about 0.85 × 0.30, and customer 6 takes whatever falls through all
+	/// six draws.
+	/// </summary>
+	void CustomerRandom()
+	{
+		if (Random.value < 0.15f) {
+			Customers [0].SetActive (true);
+			AppController.CustomerId = 0;
+		} else if (Random.value < 0.30f) {
+			Customers [1].SetActive (true);
+			AppController.CustomerId = 1;
+		} else if (Random.value < 0.45f) {
+			Customers [2].SetActive (true);
+			AppController.CustomerId = 2;
+		} else if (Random.value < 0.60f) {
+			Customers [3].SetActive (true);
+			AppController.CustomerId = 3;
+		} else if (Random.value < 0.75f) {
+			Customers [4].SetActive (true);
+			AppController.CustomerId = 4;
+		} else if (Random.value < 0.9f) {
+			Customers [5].SetActive (true);
+			AppController.CustomerId = 5;
+		} else {
+			Customers [6].SetActive (true);
+			AppController.CustomerId = 6;
+		}
+
+	}
+}
