@@ -8,33 +8,31 @@ public class BuyBtn : MonoBehaviour {
 	
 	public void NoAdsBtn(GameObject respective)
 	{
-		// These item IDs differ from those in StoreAssets, so BuyItem must find each in the
-		// store's goods.
-		Soomla.Store.StoreInventory.BuyItem("my_shop2_no_ads");
+		Soomla.Store.StoreInventory.BuyItem("my_icecream_shop_no_ads");
 		respective.SetActive(false);
 	}
 	
 	public void Coins2000(GameObject respective)
 	{
-		Soomla.Store.StoreInventory.BuyItem("my_shop2_coin_2000");
+		Soomla.Store.StoreInventory.BuyItem("my_icecream_shop_coin_2000");
 		respective.SetActive(false);
 	}
 	
 	public void Coins5000(GameObject respective)
 	{
-		Soomla.Store.StoreInventory.BuyItem("my_shop2_coin_5000");
+		Soomla.Store.StoreInventory.BuyItem("my_icecream_shop_coin_5000");
 		respective.SetActive(false);
 	}
 	
 	public void Coins8000(GameObject respective)
 	{
-		Soomla.Store.StoreInventory.BuyItem("my_shop2_coin_8000");
+		Soomla.Store.StoreInventory.BuyItem("my_icecream_shop_coin_8000");
 		respective.SetActive(false);
 	}
 	
 	public void Coins15000(GameObject respective)
 	{
-		Soomla.Store.StoreInventory.BuyItem("my_shop2_coin_15000");
+		Soomla.Store.StoreInventory.BuyItem("my_icecream_shop_coin_15000");
 		respective.SetActive(false);
 	}
 	

@@ -29,13 +29,13 @@ public class Timer : MonoBehaviour {
 
 		else {
 		AppController.timer += Time.deltaTime;
-		// seconds is the whole seconds in timer; on reaching 59 a minute is added and timer
-		// restarts, so the display goes 0:58, then 1:0, never showing 59 for more than one frame.
+		// seconds is the whole seconds in timer; once timer passes 60 a minute is added and timer
+		// restarts, so the display goes 0:59, then 1:0.
 		AppController.seconds = (int)AppController.timer % 60;
-		if(AppController.seconds==59)
+		if(AppController.timer >= 60)
 		{
 			AppController.mins++;
-			AppController.timer = 0;
+			AppController.timer -= 60;
 		}
 
 			Text txt = GetComponent<Text>();

@@ -40,18 +40,22 @@ using System.Collections.Generic;
 		//events interface functions for override
 		public void onUnexpectedStoreError(int errorCode) {}
 		/// <summary>
-		/// Coin cases only break; no coins are granted here.
+		/// A coin pack adds its coins; no ads destroys the ads and saves the purchase.
 		/// </summary>
 		public void onMarketPurchase(PurchasableVirtualItem pvi, string payload, Dictionary<string,string> extra) {
 			switch(pvi.ID)
 			{
 				case StoreAssets.My_IceCream_Shop_Coin_2000_ID:
+					AppController.Coins += 2000;
 					break;
 				case StoreAssets.My_IceCream_Shop_Coin_5000_ID:
+					AppController.Coins += 5000;
 					break;
 				case StoreAssets.My_IceCream_Shop_Coin_8000_ID:
+					AppController.Coins += 8000;
 					break;
 				case StoreAssets.My_IceCream_Shop_Coin_15000_ID:
+					AppController.Coins += 15000;
 					break;
 				case StoreAssets.My_IceCream_Shop_No_Ads_ID:
 					
