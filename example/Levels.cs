@@ -1,6 +1,5 @@
 // The levels that the scene files would hold, built in code with the Inspector fields the scripts
 // read, and the touches with which a player plays them; the example and the tests share both.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
