@@ -26,7 +26,8 @@ public class BlenderButton : MonoBehaviour {
 			if (Input.GetTouch (0).phase == TouchPhase.Began && detected == false && GetComponent<Collider2D>() == Physics2D.OverlapPoint (touchPos)) {
 				if(AppController.isMusic)
 				{
-					gameObject.GetComponent<AudioSource>().Play();
+					// Played apart from the button, whose own source stops when it hides below.
+					AudioSource.PlayClipAtPoint(gameObject.GetComponent<AudioSource>().clip, transform.position);
 				}
 				// The button hides itself on the first tap, so it cannot be used twice in one
 				// round.

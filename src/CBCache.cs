@@ -21,7 +21,9 @@ public class CBCache : MonoBehaviour {
 			if(AppController.ShowCB && AdsCached){
 				Chartboost.showInterstitial (CBLocation.Default);
 				AppController.ShowCB = false;
-				// Showing uses up the cached ad, so a new cache is requested on the next frame.
+				// Showing uses up the cached ad, so a new cache is requested on the next frame and
+				// no show goes out until it is cached.
+				AdsCached = false;
 				AppController.CacheCB = true;
 			}
 		}

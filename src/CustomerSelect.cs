@@ -19,28 +19,28 @@ public class CustomerSelect : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Each branch draws a fresh Random.value, so the thresholds are not cumulative bands; customer
-	/// 0 gets 15%, customer 1 about 0.85 × 0.30, and customer 6 takes whatever falls through all
-	/// six draws.
+	/// One Random.value is drawn and the thresholds are cumulative bands: customers 0 to 5 get 15%
+	/// each and customer 6 the last 10%.
 	/// </summary>
 	void CustomerRandom()
 	{
-		if (Random.value < 0.15f) {
+		float r = Random.value;
+		if (r < 0.15f) {
 			Customers [0].SetActive (true);
 			AppController.CustomerId = 0;
-		} else if (Random.value < 0.30f) {
+		} else if (r < 0.30f) {
 			Customers [1].SetActive (true);
 			AppController.CustomerId = 1;
-		} else if (Random.value < 0.45f) {
+		} else if (r < 0.45f) {
 			Customers [2].SetActive (true);
 			AppController.CustomerId = 2;
-		} else if (Random.value < 0.60f) {
+		} else if (r < 0.60f) {
 			Customers [3].SetActive (true);
 			AppController.CustomerId = 3;
-		} else if (Random.value < 0.75f) {
+		} else if (r < 0.75f) {
 			Customers [4].SetActive (true);
 			AppController.CustomerId = 4;
-		} else if (Random.value < 0.9f) {
+		} else if (r < 0.9f) {
 			Customers [5].SetActive (true);
 			AppController.CustomerId = 5;
 		} else {

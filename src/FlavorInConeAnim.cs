@@ -14,11 +14,13 @@ public class FlavorInConeAnim : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
+		// The cone fills only while ToppingStart is true, so releasing the lever stops it.
 		if (LeverBtn.ToppingStart) {
-			// Speed goes to 1 while ToppingStart is true but is never set back to 0 here, so once
-			// started the animation keeps running.
 			anim.speed=1;
 				}
+		else {
+			anim.speed=0;
+		}
 	}
 
 	/// <summary>

@@ -56,23 +56,24 @@ public class Instantiate : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Each branch draws a fresh Random.value, so the chances are not the even fifths the bounds
-	/// suggest: index 0 gets 20%, index 1 32%, and so on. Balloons needs at least six entries.
+	/// One Random.value is drawn and the bounds are cumulative: indexes 0 to 3 get 20% each, 4 and 5
+	/// 10% each. Balloons needs at least six entries.
 	/// </summary>
 	void GetNum(){
-		if(Random.value < 0.2){
+		float r = Random.value;
+		if(r < 0.2){
 			Rnum = 0;
 		}
-		else if(Random.value < 0.4){
+		else if(r < 0.4){
 			Rnum = 1;
 		}
-		else if(Random.value < 0.6){
+		else if(r < 0.6){
 			Rnum = 2;
 		}
-		else if(Random.value < 0.8){
+		else if(r < 0.8){
 			Rnum = 3;
 		}
-		else if(Random.value < 0.9){
+		else if(r < 0.9){
 			Rnum = 4;
 		}
 		else{

@@ -35,7 +35,7 @@ public class InterstAdmob : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if(AppController.InterstitialCall){
-			// Each request builds a new InterstitialAd and replaces the static reference.
+			// Each request destroys the last InterstitialAd and builds a new one in the static reference.
 			RequestInterstitial();
 			AppController.InterstitialCall = false;
 		}
@@ -68,6 +68,9 @@ public class InterstAdmob : MonoBehaviour {
 	void RequestInterstitial()
 	{
 		string AdUnitID = "YOUR_ADMOB_INTERSTITIAL_UNIT_ID";
+		if (interstitial != null) {
+			interstitial.Destroy();
+		}
 		interstitial = new InterstitialAd(AdUnitID);
 		
 		// Register for ad events.
@@ -105,6 +108,8 @@ public class InterstAdmob : MonoBehaviour {
 	public void HandleInterstitialFailedToLoad(object sender, AdFailedToLoadEventArgs args)
 	{
 		print("HandleInterstitialFailedToLoad event received with message: " + args.Message);
+		// Restarts the timer so a new ad is requested after a failed load.
+		AdmobTime = true;
 	}
 	
 	public void HandleInterstitialOpened(object sender, System.EventArgs args)

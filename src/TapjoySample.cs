@@ -29,11 +29,12 @@ public class TapjoySample : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Handlers are added in Awake so they are in place before Start sends the connect request.
+	/// Handlers are added in OnEnable so they are in place before Start sends the connect request,
+	/// and again each time the object is enabled after OnDisable removed them.
 	/// </summary>
-	void Awake () 
+	void OnEnable () 
 	{
-		Debug.Log("C#: Awaking and adding Tapjoy Events"); 
+		Debug.Log("C#: Enabling and adding Tapjoy Events"); 
 		
 		// Add CallbackNotifier, delegate, and event handler for successful connect
 		TapjoyPlugin.connectCallSucceeded += HandleTapjoyConnectSuccess;

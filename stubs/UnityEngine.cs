@@ -242,10 +242,23 @@ namespace UnityEngine {
 		public float GetFloat(string name) => floats.GetValueOrDefault(name);
 	}
 
+	public class AudioClip : Object { }
+
 	public class AudioSource : Component {
+		public AudioClip clip;
 		public bool isPlaying { get; private set; }
 		public void Play() => isPlaying = true;
 		public void Stop() => isPlaying = false;
+
+		/// <summary>
+		/// Plays clip on a source of its own at position.
+		/// </summary>
+		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) {
+			var source = new GameObject("One shot audio").AddComponent<AudioSource>();
+			source.transform.position = position;
+			source.clip = clip;
+			source.Play();
+		}
 	}
 
 	/// <summary>

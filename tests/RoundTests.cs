@@ -29,6 +29,14 @@ public class RoundTests : GameTest {
 		Assert.Equal(new[] { waiting }, ShownCustomers());
 		Load(7);
 		Assert.Equal(new[] { waiting }, ShownCustomers());
+		// Each new round picks from all seven: customers 0 to 5 get 15% each, customer 6 10%.
+		var seen = new int[7];
+		for (int round = 0; round < 200; round++) {
+			AppController.LoopStart = true;
+			Load(3);
+			seen[AppController.CustomerId]++;
+		}
+		Assert.All(seen, n => Assert.InRange(n, 10, 45));
 	}
 
 	[Fact]
