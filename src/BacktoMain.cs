@@ -20,8 +20,8 @@ public class BacktoMain : MonoBehaviour {
 		if(Input.touchCount == 1)
 		{
 			
-			var webcamPos = Camera.main.ScreenToWorldPoint(Input.GetTouch (0).position);
-			var touchPos = new Vector2(webcamPos.x, webcamPos.y);
+			var worldPos = Camera.main.ScreenToWorldPoint(Input.GetTouch (0).position);
+			var touchPos = new Vector2(worldPos.x, worldPos.y);
 			
 			
 			// The touch counts only if the collider at the point is this object's own.

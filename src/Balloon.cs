@@ -28,8 +28,8 @@ public class Balloon : MonoBehaviour {
 		}
 
 		if (Input.touchCount == 1) {
-			Vector3 test = Camera.main.ScreenToWorldPoint (Input.GetTouch (0).position);
-			touchPos = new Vector2 (test.x, test.y);
+			Vector3 worldPos = Camera.main.ScreenToWorldPoint (Input.GetTouch (0).position);
+			touchPos = new Vector2 (worldPos.x, worldPos.y);
 			if (Input.GetTouch (0).phase == TouchPhase.Began && GetComponent<Collider2D>() == Physics2D.OverlapPoint (touchPos)) {
 				if(AppController.isMusic)
 				{

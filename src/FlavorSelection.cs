@@ -47,8 +47,8 @@ public class FlavorSelection : MonoBehaviour {
 		}
 	
 		if (Input.touchCount == 1) {
-			Vector3 test = Camera.main.ScreenToWorldPoint (Input.GetTouch (0).position);
-			touchPos = new Vector2 (test.x, test.y);
+			Vector3 worldPos = Camera.main.ScreenToWorldPoint (Input.GetTouch (0).position);
+			touchPos = new Vector2 (worldPos.x, worldPos.y);
 			// Only a single touch that begins on this collider counts, and detected blocks repeats
 			// until that touch ends; PopActive blocks taps while a pop-up is open.
 			if (Input.GetTouch (0).phase == TouchPhase.Began && detected == false && GetComponent<Collider2D>() == Physics2D.OverlapPoint (touchPos) && !AppController.PopActive) {

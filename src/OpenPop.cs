@@ -21,8 +21,8 @@ public class OpenPop : MonoBehaviour {
 		if(Input.touchCount == 1)
 		{
 			
-			var webcamPos = Camera.main.ScreenToWorldPoint(Input.GetTouch (0).position);
-			var touchPos = new Vector2(webcamPos.x, webcamPos.y);
+			var worldPos = Camera.main.ScreenToWorldPoint(Input.GetTouch (0).position);
+			var touchPos = new Vector2(worldPos.x, worldPos.y);
 			
 			
 			// Type 0 opens the popup; other values do nothing on touch.

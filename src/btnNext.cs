@@ -23,8 +23,8 @@ public class btnNext : MonoBehaviour {
 		if(Input.touchCount == 1)
 		{
 			
-			var webcamPos = Camera.main.ScreenToWorldPoint(Input.GetTouch (0).position);
-			var touchPos = new Vector2(webcamPos.x, webcamPos.y);
+			var worldPos = Camera.main.ScreenToWorldPoint(Input.GetTouch (0).position);
+			var touchPos = new Vector2(worldPos.x, worldPos.y);
 			
 			
 			if(Input.GetTouch (0).phase == TouchPhase.Began && !detected && (GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPos)))
