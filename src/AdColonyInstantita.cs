@@ -54,7 +54,7 @@ public class AdColonyInstantita : MonoBehaviour
 		if (AppController.ShowVideo) {
 			
 			if (AdColony.IsVideoAvailable ("YOUR_ADCOLONY_ZONE_ID")) {
-				Debug.Log (((Object)gameObject).name + " triggered playing a video ad.");
+				Debug.Log (gameObject.name + " triggered playing a video ad.");
 				AdColony.ShowVideoAd ("YOUR_ADCOLONY_ZONE_ID");
 				AppController.CacheVideo = true;
 				AppController.ShowVideo =false;

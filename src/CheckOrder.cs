@@ -12,7 +12,6 @@ public class CheckOrder : MonoBehaviour {
 	float TimeToStop = 1;
 	// Use this for initialization
 	void Start () {
-		Text txt = Tex.GetComponent<Text> ();
 
 	}
 	

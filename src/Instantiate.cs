@@ -9,7 +9,6 @@ public class Instantiate : MonoBehaviour {
 	float curTime = 0;
 	float TimetoChange = 0.75f;
 	int Rnum = 0;
-	float xRum;
 	Vector3 pos;
 	public int Type;
 	// Use this for initialization
@@ -50,8 +49,7 @@ public class Instantiate : MonoBehaviour {
 	
 	void GetPosition(){
 		// The int overload excludes the top, so x is one of -4 to 3.
-		xRum = Random.Range(-4, 4);
-		pos.x = xRum;
+		pos.x = Random.Range(-4, 4);
 		
 	}
 	
